@@ -1,6 +1,6 @@
 using Com.Welrivex.Db;
 using Com.Welrivex.Device;
-using Com.Welrivex.Handle;
+using Com.Welrivex.Handler;
 using Com.Welrivex.View;
 using Sunny.UI;
 
