@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Com.Welrivex.Db;
 
 namespace Com.Common
 {
@@ -13,7 +14,7 @@ namespace Com.Common
         /// <summary>新日志：时间、级别、内容</summary>
         public static event Action<DateTime, string, string> Logged;
 
-        public static string LogDir { get; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs");
+        public static string LogDir { get; } = Path.Combine(SysParam.AppDir, "logs");
 
         public static void Info(string msg) => Write("信息", msg);
 

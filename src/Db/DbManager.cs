@@ -11,7 +11,7 @@ namespace Com.Welrivex.Db
     public static class DbManager
     {
         public static string ConnectionString { get; } =
-            "Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "welrivex.db");
+            "Data Source=" + Path.Combine(SysParam.AppDir, "welrivex.db");
 
         /// <summary>生产批次表</summary>
         public static BatchTable Batch { get; } = new BatchTable();

@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace Com.Welrivex.Db
@@ -12,7 +10,7 @@ namespace Com.Welrivex.Db
     {
         private static readonly object Lock = new object();
 
-        public static string FilePath { get; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "param.json");
+        public static string FilePath { get; } = Path.Combine(SysParam.AppDir, "param.json");
 
         /// <summary>参数文件不存在时创建</summary>
         public static void EnsureFile()
@@ -41,7 +39,7 @@ namespace Com.Welrivex.Db
             {
                 var root = Load();
                 root[key] = JToken.FromObject(value);
-                File.WriteAllText(FilePath, root.ToString(Formatting.Indented));
+                File.WriteAllText(FilePath, root.ToString());
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using Com.Welrivex.Db;
 
 namespace Com.Welrivex.Device
 {
@@ -34,7 +35,7 @@ namespace Com.Welrivex.Device
 
         /// <summary>读取程序目录下的数据项配置文件，按地址索引</summary>
         public static Dictionary<string, PlcItemConfigVm> Load(string file) =>
-            XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)).Root.Elements("Item")
+            XDocument.Load(Path.Combine(SysParam.AppDir, file)).Root.Elements("Item")
                 .Select(x => new PlcItemConfigVm { ItemName = (string)x.Attribute("ItemName"), NodeId = (string)x.Attribute("NodeId") })
                 .ToDictionary(x => x.NodeId);
     }

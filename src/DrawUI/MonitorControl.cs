@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Com.Welrivex.Db;
 
 namespace Com.DrawUI
 {
@@ -21,7 +22,7 @@ namespace Com.DrawUI
         {
             InitializeComponent();
             _tool = tool;
-            var dir = AppDomain.CurrentDomain.BaseDirectory;
+            var dir = SysParam.AppDir;
             using (var stream = File.OpenRead(Path.Combine(dir, picPath)))
                 _background = new Bitmap(Image.FromStream(stream));
             _items = XDocument.Load(Path.Combine(dir, xmlConfig)).Root.Elements("Item").Select(x => new DrawItem
