@@ -50,7 +50,7 @@ namespace MainForm.Tests
         /// <summary>Closes a main window without its closing question (that ends the process).</summary>
         public static void Stop(Form form)
         {
-            foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x != form).ToList()) f.Dispose();
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x != form).ToList()) f.Close();
             form.Dispose();
             Answers.Clear();
             Dialogs.Clear();
