@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -8,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Com.Common;
 using Com.ControlEx;
+using Com.DrawUI;
 using Com.Welrivex.Db;
 using Xunit;
 
@@ -113,6 +115,45 @@ namespace MainForm.Tests
                 }
                 finally { Ui.Stop(form); }
             }
+        }
+    
+        [Fact]
+        public void Monitor_draws_shown_items_and_repaints_on_its_interval()
+        {
+            var tool = new FakeTool();
+            using (var host = new Form { Width = 800, Height = 600 })
+            {
+                var monitor = new MonitorControl(tool, "pic/background_Md.bmp", "xml/drawconfig/MdDrawConfigBus.xml") { Dock = DockStyle.Fill };
+                host.Controls.Add(monitor);
+                host.Show();
+                monitor.SetRefreshTime(100);
+                Ui.Pump(1000);
+                // Three value items a paint; the reset item is a button and asks for no value.
+                Assert.InRange(tool.Calls / 3, 5, 12);
+
+                using (var bmp = new Bitmap(monitor.Width, monitor.Height))
+                {
+                    monitor.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                    bool Inked(int x, int y) => Enumerable.Range(0, 120).Any(dx => Enumerable.Range(0, 20)
+                        .Any(dy => bmp.GetPixel(x * bmp.Width / 200 + dx, y * bmp.Height / 120 + dy).GetBrightness() < 0.5));
+                    Assert.True(Inked(10, 10));   // Md.Height is shown
+                    Assert.False(Inked(10, 30));  // Md.C00_Pasue is not
+                }
+            }
+        }
+
+        private class FakeTool : IDrawDescribeTool
+        {
+            public int Calls;
+
+            public object GetDescribeVaule(string devicecode, string filedcode, ref bool isShow)
+            {
+                Calls++;
+                isShow = filedcode == "Height";
+                return 8888;
+            }
+
+            public void DoReset(string deviceCode) { }
         }
     }
 }
