@@ -44,7 +44,8 @@ namespace AutoUpdaterDotNET
                 return;
             }
 
-            var text = $"有新版本 {latest} 可用，当前版本 {current}。\n是：立即更新" + (LetUserSelectRemindLater ? $"\n否：{RemindLaterAt} {RemindLaterTimeSpan} 后提醒" : "");
+            var unit = new[] { "分钟", "小时", "天" }[(int)RemindLaterTimeSpan];
+            var text = $"有新版本 {latest} 可用，当前版本 {current}。是否立即更新？" + (LetUserSelectRemindLater ? $"\n选择否将在 {RemindLaterAt} {unit}后再次提醒。" : "");
             var answer = MessageBox.Show(text, "有可用的更新", LetUserSelectRemindLater ? MessageBoxButtons.YesNo : MessageBoxButtons.OKCancel);
             if (answer == DialogResult.Yes || answer == DialogResult.OK)
                 Download(new Uri(new Uri(appCast), (string)item.Element("url")));

@@ -54,7 +54,7 @@ namespace Com.Welrivex.Handler
                 device.Read();
         }
 
-        // 读取本工位的支线设备并写入开始生产状态；断线30秒后重连
+        // 读取本工位的支线设备，开始生产状态不同时写入；断线30秒后重连
         private static void BbmLength()
         {
             var manager = DeviceManager.Instance;
@@ -62,7 +62,8 @@ namespace Com.Welrivex.Handler
             if (manager.PlcConnection(device.PlcIndex))
             {
                 device.Read();
-                device.Write("C01_Start", SysParam.BBmStart);
+                if (device.GetBool("C01_Start") != SysParam.BBmStart)
+                    device.Write("C01_Start", SysParam.BBmStart);
                 return;
             }
 
