@@ -46,14 +46,15 @@ namespace Com.Welrivex.Device
         public void InitPlcClinet(PlcConnectParam param)
         {
             param.LastDicConnectTime = DateTime.Now;
+            var plc = new Plc((CpuType)Enum.Parse(typeof(CpuType), param.Cup), param.Ip, param.Rack, param.Slot);
             lock (_plcs)
             {
                 _plcParams[param.PlcIndex] = param;
-                _plcs[param.PlcIndex] = new Plc((CpuType)Enum.Parse(typeof(CpuType), param.Cup), param.Ip, param.Rack, param.Slot);
+                _plcs[param.PlcIndex] = plc;
             }
             try
             {
-                _plcs[param.PlcIndex].Open();
+                plc.Open();
                 LogHelper.Info($"连接PLC{param.PlcIndex}（{param.Ip}）成功");
             }
             catch (Exception ex)

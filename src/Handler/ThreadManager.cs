@@ -13,6 +13,7 @@ namespace Com.Welrivex.Handler
     public static class ThreadManager
     {
         private const int Interval = 200;
+        private static readonly object Lock = new object();
         private static Thread _mainOpThread;
         private static Thread _bbmLengthThread;
 
@@ -24,7 +25,7 @@ namespace Com.Welrivex.Handler
 
         private static void Awake(ref Thread thread, Action work, string name)
         {
-            lock (typeof(ThreadManager))
+            lock (Lock)
             {
                 if (thread != null) return;
                 thread = new Thread(() =>
