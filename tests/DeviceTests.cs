@@ -96,9 +96,9 @@ namespace MainForm.Tests
                 var text = Ui.Find<Label>(Ui.Find<Control>(form, overlay), label);
                 Assert.True(Ui.Until(() => text.Text == caption + value), text.Text);
 
-                var tool = new DrawTool(form);
+                var tool = DrawTool(form);
                 var isShow = false;
-                Assert.Equal(value.ToString(), tool.Describe(device, item, ref isShow)?.ToString());
+                Assert.Equal(value.ToString(), tool.GetDescribeVaule(device, item, ref isShow)?.ToString());
                 Assert.True(isShow);
 
                 Ui.Click(form, "btnDeviceOp");
@@ -248,28 +248,21 @@ namespace MainForm.Tests
         [Fact]
         public void Unknown_device_is_not_shown_and_its_reset_is_logged()
         {
-            var tool = new DrawTool(new UIForm());
+            var tool = DrawTool(new UIForm());
             var isShow = true;
-            tool.Describe("Nope", "Count", ref isShow);
+            tool.GetDescribeVaule("Nope", "Count", ref isShow);
             Assert.False(isShow);
             string logged = null;
             Action<DateTime, string, string> keep = (t, level, msg) => logged = msg;
             LogHelper.Logged += keep;
-            try { tool.Tool.DoReset("Nope"); }
+            try { tool.DoReset("Nope"); }
             finally { LogHelper.Logged -= keep; }
             Assert.Contains("Nope", logged);
         }
 
         /// <summary>The program's drawing tool (internal), reached through the interface it implements.</summary>
-        private class DrawTool
-        {
-            public readonly IDrawDescribeTool Tool;
-
-            public DrawTool(UIForm form) =>
-                Tool = (IDrawDescribeTool)Activator.CreateInstance(typeof(Com.Welrivex.MainForm.MainForm).Assembly
-                    .GetType("Com.Welrivex.MainForm.DrawDescribelTool"), form);
-
-            public object Describe(string device, string item, ref bool isShow) => Tool.GetDescribeVaule(device, item, ref isShow);
-        }
+        private static IDrawDescribeTool DrawTool(UIForm form) =>
+            (IDrawDescribeTool)Activator.CreateInstance(typeof(Com.Welrivex.MainForm.MainForm).Assembly
+                .GetType("Com.Welrivex.MainForm.DrawDescribelTool"), form);
     }
 }
