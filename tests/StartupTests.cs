@@ -142,15 +142,42 @@ namespace MainForm.Tests
             }
         }
 
+        [Fact]
+        public void Monitor_keeps_a_long_caption_and_its_value_on_one_line()
+        {
+            // 上面板翻板机计数 stands at (10, 30) of the main line's 200 x 120 picture.
+            Bitmap FirstLine(object value)
+            {
+                using (var host = new Form { Width = 1920, Height = 1080 })
+                {
+                    var tool = new FakeTool { Shown = "Count", Value = value };
+                    var monitor = new MonitorControl(tool, "pic/background.bmp", "xml/drawconfig/DrawConfigBus.xml") { Dock = DockStyle.Fill };
+                    host.Controls.Add(monitor);
+                    host.Show();
+                    Ui.Pump(200);
+                    using (var bmp = new Bitmap(monitor.Width, monitor.Height))
+                    {
+                        monitor.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                        return bmp.Clone(new Rectangle(0, 30 * bmp.Height / 120, bmp.Width, monitor.Font.Height), bmp.PixelFormat);
+                    }
+                }
+            }
+            using (Bitmap empty = FirstLine(""), twelve = FirstLine(12))
+                Assert.Contains(Enumerable.Range(0, empty.Width * empty.Height),
+                    i => empty.GetPixel(i % empty.Width, i / empty.Width) != twelve.GetPixel(i % empty.Width, i / empty.Width));
+        }
+
         private class FakeTool : IDrawDescribeTool
         {
             public int Calls;
+            public string Shown = "Height";
+            public object Value = 8888;
 
             public object GetDescribeVaule(string devicecode, string filedcode, ref bool isShow)
             {
                 Calls++;
-                isShow = filedcode == "Height";
-                return 8888;
+                isShow = filedcode == Shown;
+                return Value;
             }
 
             public void DoReset(string deviceCode) { }

@@ -65,7 +65,7 @@ namespace Com.DrawUI
                 var isShow = false;
                 var value = _tool.GetDescribeVaule(item.Device, item.Field, ref isShow);
                 if (isShow)
-                    TextRenderer.DrawText(e.Graphics, $"{item.Caption}：{value}", Font, rect, Color.Black, TextFormatFlags.Left);
+                    TextRenderer.DrawText(e.Graphics, $"{item.Caption}：{value}", Font, rect.Location, Color.Black); // 不限宽，整行显示
             }
         }
 
