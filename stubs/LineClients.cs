@@ -15,22 +15,12 @@ namespace S7.Net
 
         public Plc(CpuType cpu, string ip, short rack, short slot)
         {
-            CPU = cpu;
-            IP = ip;
-            Rack = rack;
-            Slot = slot;
             _link = new LineLink(ip, 102);
         }
 
-        public CpuType CPU { get; }
-        public string IP { get; }
-        public short Rack { get; }
-        public short Slot { get; }
         public bool IsConnected => _link.Connected;
 
         public void Open() => _link.Open();
-
-        public void Close() => _link.Close();
 
         /// <summary>DBX读出bool，DBW读出ushort，其余读出uint</summary>
         public object Read(string variable)
