@@ -282,7 +282,7 @@ namespace Com.Welrivex.MainForm
             var res = _form.ShowAskDialog($"请确定要执行[{btn.Text}]操作?");
             if (!res) return;
 
-            DeviceManager.Instance.Batch.RefreshData();
+            DeviceManager.Instance.Batch?.RefreshData();
             var pbt = DeviceManager.Instance.Batch;
             if (pbt == null)
             {
