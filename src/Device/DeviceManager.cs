@@ -95,7 +95,7 @@ namespace Com.Welrivex.Device
 
         internal object ReadItem(DeviceBase device, string item) => device.PlcIndex > 0
             ? GetPlc(device.PlcIndex).Read(GetPlcParam(device.PlcIndex).PlcItemDic[item])
-            : (object)Opc.ReadNode<double>(NodeId(device, item));
+            : Opc.ReadNode<double>(NodeId(device, item));
 
         internal void WriteItem(DeviceBase device, string item, object value)
         {
